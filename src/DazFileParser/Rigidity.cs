@@ -4,14 +4,10 @@ namespace DazFileParser
 {
     public class Rigidity
     {
-        /// <summary>
-        /// Both properties here map the same "weights" key; Newtonsoft rejects a type whose members
-        /// share a JSON name, so deserializing Rigidity throws.
-        /// </summary>
         [JsonProperty("weights", NullValueHandling = NullValueHandling.Ignore)]
         public floatIndexedArray Weights { get; set; }
 
-        [JsonProperty("weights", NullValueHandling = NullValueHandling.Ignore)]
+        [JsonProperty("groups", NullValueHandling = NullValueHandling.Ignore)]
         public RigidityGroup[] rigidityGroups { get; set; }
     }
 

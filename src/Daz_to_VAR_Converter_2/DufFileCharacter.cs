@@ -55,7 +55,7 @@ namespace Daz_to_VAR_Converter_2
             // The same thumbnail backs both the scene and the appearance asset.
             string assetImagePath = GetAssetImagePath();
             Assets.Add(new AssetSceneThumb(assetImagePath));
-            Assets.Add(new AssetScene(sourceFile.filePath, Path.GetFileNameWithoutExtension(sourceFile.filePath), IsMale));
+            Assets.Add(new AssetScene(sourceFile.filePath, CharacterName, IsMale));
             Assets.Add(new AssetAppearance(sourceFile.filePath));
             Assets.Add(new AssetAppearanceThumb(assetImagePath));
 
@@ -142,8 +142,8 @@ namespace Daz_to_VAR_Converter_2
                         modAsset = new AssetMorph(file, id, value, IsMale);
                     }
 
-                    // A failed lookup ends the whole method, so later modifiers are not processed.
-                    if (modAsset == null) { return; }
+                    // A failed lookup skips only this modifier.
+                    if (modAsset == null) { continue; }
 
                     if (BuiltInMorphs.MorphExists(modAsset))
                     {
