@@ -432,8 +432,8 @@ namespace Daz_to_VAR_Converter_2
 
         private void RemoveFromGrid(object o)
         {
-            // The grid passes SelectedIndex, which is -1 when nothing is selected.
-            if (o.GetType() == typeof(int))
+            // The grid passes SelectedIndex; -1, nothing selected, leaves the list as it is.
+            if (o.GetType() == typeof(int) && (int)o >= 0)
             {
                 FilesToProcess?.RemoveAt((int)o);
             }
