@@ -583,4 +583,22 @@ namespace QuickType
         [JsonProperty("materials")]
         public PurpleMaterial[] Materials { get; set; }
     }
+
+    /// <summary>
+    /// An image_library entry; each map names one image file by url.
+    /// </summary>
+    public class ImageLibrary
+    {
+        [JsonProperty("id")]
+        public string Id { get; set; }
+
+        [JsonProperty("name")]
+        public string Name { get; set; }
+
+        [JsonProperty("map_gamma")]
+        public double MapGamma { get; set; }
+
+        [JsonProperty("map")]
+        public Map[] Map { get; set; }
+    }
 }

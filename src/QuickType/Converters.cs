@@ -1036,4 +1036,1421 @@ namespace QuickType
             throw new Exception("Cannot marshal type StickyValue");
         }
     }
+
+    /// <summary>
+    /// Maps the edge_interpolation_mode of a geometry, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class EdgeInterpolationModeConverter : JsonConverter
+    {
+        public static readonly EdgeInterpolationModeConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(EdgeInterpolationMode) || t == typeof(EdgeInterpolationMode?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "no_interpolation":
+                    return EdgeInterpolationMode.NoInterpolation;
+                case "edges_and_corners":
+                    return EdgeInterpolationMode.EdgesAndCorners;
+                case "edges_only":
+                    return EdgeInterpolationMode.EdgesOnly;
+            }
+
+            throw new Exception("Cannot unmarshal type EdgeInterpolationMode");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (EdgeInterpolationMode)untypedValue;
+            switch (value)
+            {
+                case EdgeInterpolationMode.NoInterpolation:
+                    serializer.Serialize(writer, "no_interpolation");
+                    return;
+                case EdgeInterpolationMode.EdgesAndCorners:
+                    serializer.Serialize(writer, "edges_and_corners");
+                    return;
+                case EdgeInterpolationMode.EdgesOnly:
+                    serializer.Serialize(writer, "edges_only");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type EdgeInterpolationMode");
+        }
+    }
+
+    /// <summary>
+    /// Maps the name of a material's shader extra, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class ExtraNameConverter : JsonConverter
+    {
+        public static readonly ExtraNameConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(ExtraName) || t == typeof(ExtraName?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "omUberSurface":
+                    return ExtraName.OmUberSurface;
+                case "AoA_Subsurface":
+                    return ExtraName.AoASubsurface;
+            }
+
+            throw new Exception("Cannot unmarshal type ExtraName");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (ExtraName)untypedValue;
+            switch (value)
+            {
+                case ExtraName.OmUberSurface:
+                    serializer.Serialize(writer, "omUberSurface");
+                    return;
+                case ExtraName.AoASubsurface:
+                    serializer.Serialize(writer, "AoA_Subsurface");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type ExtraName");
+        }
+    }
+
+    /// <summary>
+    /// Maps the file_filter of a file channel, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class FileFilterConverter : JsonConverter
+    {
+        public static readonly FileFilterConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(FileFilter) || t == typeof(FileFilter?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "Image Files (*.png *.jpg *.jpeg *.bmp *.tif *.tiff)":
+                    return FileFilter.ImageFilesPngJpgJpegBmpTifTiff;
+            }
+
+            throw new Exception("Cannot unmarshal type FileFilter");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (FileFilter)untypedValue;
+            switch (value)
+            {
+                case FileFilter.ImageFilesPngJpgJpegBmpTifTiff:
+                    serializer.Serialize(writer, "Image Files (*.png *.jpg *.jpeg *.bmp *.tif *.tiff)");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type FileFilter");
+        }
+    }
+
+    /// <summary>
+    /// Maps the file_type of a file channel, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class FileTypeConverter : JsonConverter
+    {
+        public static readonly FileTypeConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(FileType) || t == typeof(FileType?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "file_open":
+                    return FileType.FileOpen;
+                case "file_save":
+                    return FileType.FileSave;
+                case "dir":
+                    return FileType.Dir;
+            }
+
+            throw new Exception("Cannot unmarshal type FileType");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (FileType)untypedValue;
+            switch (value)
+            {
+                case FileType.FileOpen:
+                    serializer.Serialize(writer, "file_open");
+                    return;
+                case FileType.FileSave:
+                    serializer.Serialize(writer, "file_save");
+                    return;
+                case FileType.Dir:
+                    serializer.Serialize(writer, "dir");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type FileType");
+        }
+    }
+
+    /// <summary>
+    /// Maps the group of a morph modifier, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class FluffyGroupConverter : JsonConverter
+    {
+        public static readonly FluffyGroupConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(FluffyGroup) || t == typeof(FluffyGroup?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "/Full Body/People":
+                    return FluffyGroup.FullBodyPeople;
+            }
+
+            throw new Exception("Cannot unmarshal type FluffyGroup");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (FluffyGroup)untypedValue;
+            switch (value)
+            {
+                case FluffyGroup.FullBodyPeople:
+                    serializer.Serialize(writer, "/Full Body/People");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type FluffyGroup");
+        }
+    }
+
+    /// <summary>
+    /// Maps the type of a node extra, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class FluffyTypeConverter : JsonConverter
+    {
+        public static readonly FluffyTypeConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(FluffyType) || t == typeof(FluffyType?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "studio_node_channels":
+                    return FluffyType.StudioNodeChannels;
+                case "studio/node/group_node":
+                    return FluffyType.StudioNodeGroupNode;
+            }
+
+            throw new Exception("Cannot unmarshal type FluffyType");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (FluffyType)untypedValue;
+            switch (value)
+            {
+                case FluffyType.StudioNodeChannels:
+                    serializer.Serialize(writer, "studio_node_channels");
+                    return;
+                case FluffyType.StudioNodeGroupNode:
+                    serializer.Serialize(writer, "studio/node/group_node");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type FluffyType");
+        }
+    }
+
+    /// <summary>
+    /// Maps the id of a figure geometry instance, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class GeometryIdConverter : JsonConverter
+    {
+        public static readonly GeometryIdConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(GeometryId) || t == typeof(GeometryId?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "Genesis2Female-1":
+                    return GeometryId.Genesis2Female1;
+            }
+
+            throw new Exception("Cannot unmarshal type GeometryId");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (GeometryId)untypedValue;
+            switch (value)
+            {
+                case GeometryId.Genesis2Female1:
+                    serializer.Serialize(writer, "Genesis2Female-1");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type GeometryId");
+        }
+    }
+
+    /// <summary>
+    /// Maps the label of a figure geometry, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class GeometryLabelConverter : JsonConverter
+    {
+        public static readonly GeometryLabelConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(GeometryLabel) || t == typeof(GeometryLabel?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "Genesis 2 Female":
+                    return GeometryLabel.Genesis2Female;
+                case "Genesis 3 Female":
+                    return GeometryLabel.Genesis3Female;
+            }
+
+            throw new Exception("Cannot unmarshal type GeometryLabel");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (GeometryLabel)untypedValue;
+            switch (value)
+            {
+                case GeometryLabel.Genesis2Female:
+                    serializer.Serialize(writer, "Genesis 2 Female");
+                    return;
+                case GeometryLabel.Genesis3Female:
+                    serializer.Serialize(writer, "Genesis 3 Female");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type GeometryLabel");
+        }
+    }
+
+    /// <summary>
+    /// Maps the name of a figure geometry, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class GeometryNameConverter : JsonConverter
+    {
+        public static readonly GeometryNameConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(GeometryName) || t == typeof(GeometryName?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "Genesis2Female":
+                    return GeometryName.Genesis2Female;
+            }
+
+            throw new Exception("Cannot unmarshal type GeometryName");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (GeometryName)untypedValue;
+            switch (value)
+            {
+                case GeometryName.Genesis2Female:
+                    serializer.Serialize(writer, "Genesis2Female");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type GeometryName");
+        }
+    }
+
+    /// <summary>
+    /// Maps the group of a material extra channel, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class NormalGroupConverter : JsonConverter
+    {
+        public static readonly NormalGroupConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(NormalGroup) || t == typeof(NormalGroup?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "/Lighting Model":
+                    return NormalGroup.LightingModel;
+                case "/Normal":
+                    return NormalGroup.Normal;
+                case "/Specular2":
+                    return NormalGroup.Specular2;
+                case "/Sub Surface":
+                    return NormalGroup.SubSurface;
+                case "/Line Tessellation":
+                    return NormalGroup.LineTessellation;
+                case "/Tags":
+                    return NormalGroup.Tags;
+            }
+
+            throw new Exception("Cannot unmarshal type NormalGroup");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (NormalGroup)untypedValue;
+            switch (value)
+            {
+                case NormalGroup.LightingModel:
+                    serializer.Serialize(writer, "/Lighting Model");
+                    return;
+                case NormalGroup.Normal:
+                    serializer.Serialize(writer, "/Normal");
+                    return;
+                case NormalGroup.Specular2:
+                    serializer.Serialize(writer, "/Specular2");
+                    return;
+                case NormalGroup.SubSurface:
+                    serializer.Serialize(writer, "/Sub Surface");
+                    return;
+                case NormalGroup.LineTessellation:
+                    serializer.Serialize(writer, "/Line Tessellation");
+                    return;
+                case NormalGroup.Tags:
+                    serializer.Serialize(writer, "/Tags");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type NormalGroup");
+        }
+    }
+
+    /// <summary>
+    /// Maps the parent of a modifier and geometry of a material, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class ParentEnumConverter : JsonConverter
+    {
+        public static readonly ParentEnumConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(ParentEnum) || t == typeof(ParentEnum?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "#Genesis2Female":
+                    return ParentEnum.Genesis2Female;
+                case "#Genesis2Female-1":
+                    return ParentEnum.Genesis2Female1;
+            }
+
+            throw new Exception("Cannot unmarshal type ParentEnum");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (ParentEnum)untypedValue;
+            switch (value)
+            {
+                case ParentEnum.Genesis2Female:
+                    serializer.Serialize(writer, "#Genesis2Female");
+                    return;
+                case ParentEnum.Genesis2Female1:
+                    serializer.Serialize(writer, "#Genesis2Female-1");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type ParentEnum");
+        }
+    }
+
+    /// <summary>
+    /// Maps the group of a node extra channel, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class PurpleGroupConverter : JsonConverter
+    {
+        public static readonly PurpleGroupConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(PurpleGroup) || t == typeof(PurpleGroup?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "/General/Misc":
+                    return PurpleGroup.GeneralMisc;
+                case "/Display/Rendering":
+                    return PurpleGroup.DisplayRendering;
+                case "/Display/Scene View":
+                    return PurpleGroup.DisplaySceneView;
+            }
+
+            throw new Exception("Cannot unmarshal type PurpleGroup");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (PurpleGroup)untypedValue;
+            switch (value)
+            {
+                case PurpleGroup.GeneralMisc:
+                    serializer.Serialize(writer, "/General/Misc");
+                    return;
+                case PurpleGroup.DisplayRendering:
+                    serializer.Serialize(writer, "/Display/Rendering");
+                    return;
+                case PurpleGroup.DisplaySceneView:
+                    serializer.Serialize(writer, "/Display/Scene View");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type PurpleGroup");
+        }
+    }
+
+    /// <summary>
+    /// Maps the id of a node extra channel, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class PurpleIdConverter : JsonConverter
+    {
+        public static readonly PurpleIdConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(PurpleId) || t == typeof(PurpleId?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "Point At":
+                    return PurpleId.PointAt;
+                case "Renderable":
+                    return PurpleId.Renderable;
+                case "Cast Shadows":
+                    return PurpleId.CastShadows;
+                case "Render Priority":
+                    return PurpleId.RenderPriority;
+                case "Visible":
+                    return PurpleId.Visible;
+                case "Selectable":
+                    return PurpleId.Selectable;
+            }
+
+            throw new Exception("Cannot unmarshal type PurpleId");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (PurpleId)untypedValue;
+            switch (value)
+            {
+                case PurpleId.PointAt:
+                    serializer.Serialize(writer, "Point At");
+                    return;
+                case PurpleId.Renderable:
+                    serializer.Serialize(writer, "Renderable");
+                    return;
+                case PurpleId.CastShadows:
+                    serializer.Serialize(writer, "Cast Shadows");
+                    return;
+                case PurpleId.RenderPriority:
+                    serializer.Serialize(writer, "Render Priority");
+                    return;
+                case PurpleId.Visible:
+                    serializer.Serialize(writer, "Visible");
+                    return;
+                case PurpleId.Selectable:
+                    serializer.Serialize(writer, "Selectable");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type PurpleId");
+        }
+    }
+
+    /// <summary>
+    /// Maps the label of a node extra channel, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class PurpleLabelConverter : JsonConverter
+    {
+        public static readonly PurpleLabelConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(PurpleLabel) || t == typeof(PurpleLabel?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "Point At":
+                    return PurpleLabel.PointAt;
+                case "Visible in Render":
+                    return PurpleLabel.VisibleInRender;
+                case "Cast Shadows":
+                    return PurpleLabel.CastShadows;
+                case "Render Priority":
+                    return PurpleLabel.RenderPriority;
+                case "Visible":
+                    return PurpleLabel.Visible;
+                case "Selectable":
+                    return PurpleLabel.Selectable;
+            }
+
+            throw new Exception("Cannot unmarshal type PurpleLabel");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (PurpleLabel)untypedValue;
+            switch (value)
+            {
+                case PurpleLabel.PointAt:
+                    serializer.Serialize(writer, "Point At");
+                    return;
+                case PurpleLabel.VisibleInRender:
+                    serializer.Serialize(writer, "Visible in Render");
+                    return;
+                case PurpleLabel.CastShadows:
+                    serializer.Serialize(writer, "Cast Shadows");
+                    return;
+                case PurpleLabel.RenderPriority:
+                    serializer.Serialize(writer, "Render Priority");
+                    return;
+                case PurpleLabel.Visible:
+                    serializer.Serialize(writer, "Visible");
+                    return;
+                case PurpleLabel.Selectable:
+                    serializer.Serialize(writer, "Selectable");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type PurpleLabel");
+        }
+    }
+
+    /// <summary>
+    /// Maps the type of a material extra, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class PurpleTypeConverter : JsonConverter
+    {
+        public static readonly PurpleTypeConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(PurpleType) || t == typeof(PurpleType?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "studio_material_channels":
+                    return PurpleType.StudioMaterialChannels;
+                case "studio/material/uber_iray":
+                    return PurpleType.StudioMaterialUberIray;
+                case "studio/material/daz_brick":
+                    return PurpleType.StudioMaterialDazBrick;
+                case "studio/material/daz_shader":
+                    return PurpleType.StudioMaterialDazShader;
+            }
+
+            throw new Exception("Cannot unmarshal type PurpleType");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (PurpleType)untypedValue;
+            switch (value)
+            {
+                case PurpleType.StudioMaterialChannels:
+                    serializer.Serialize(writer, "studio_material_channels");
+                    return;
+                case PurpleType.StudioMaterialUberIray:
+                    serializer.Serialize(writer, "studio/material/uber_iray");
+                    return;
+                case PurpleType.StudioMaterialDazBrick:
+                    serializer.Serialize(writer, "studio/material/daz_brick");
+                    return;
+                case PurpleType.StudioMaterialDazShader:
+                    serializer.Serialize(writer, "studio/material/daz_shader");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type PurpleType");
+        }
+    }
+
+    /// <summary>
+    /// Maps the geometry of a Genesis 8 material, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class StickyGeometryConverter : JsonConverter
+    {
+        public static readonly StickyGeometryConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(StickyGeometry) || t == typeof(StickyGeometry?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "#Genesis8Female-1":
+                    return StickyGeometry.Genesis8Female1;
+            }
+
+            throw new Exception("Cannot unmarshal type StickyGeometry");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (StickyGeometry)untypedValue;
+            switch (value)
+            {
+                case StickyGeometry.Genesis8Female1:
+                    serializer.Serialize(writer, "#Genesis8Female-1");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type StickyGeometry");
+        }
+    }
+
+    /// <summary>
+    /// Maps the type of a modifier extra, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class StickyTypeConverter : JsonConverter
+    {
+        public static readonly StickyTypeConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(StickyType) || t == typeof(StickyType?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "studio_modifier_channels":
+                    return StickyType.StudioModifierChannels;
+            }
+
+            throw new Exception("Cannot unmarshal type StickyType");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (StickyType)untypedValue;
+            switch (value)
+            {
+                case StickyType.StudioModifierChannels:
+                    serializer.Serialize(writer, "studio_modifier_channels");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type StickyType");
+        }
+    }
+
+    /// <summary>
+    /// Maps the subd_normal_smoothing_mode of a geometry, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class SubdNormalSmoothingModeConverter : JsonConverter
+    {
+        public static readonly SubdNormalSmoothingModeConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(SubdNormalSmoothingMode) || t == typeof(SubdNormalSmoothingMode?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "smooth_all_normals":
+                    return SubdNormalSmoothingMode.SmoothAllNormals;
+            }
+
+            throw new Exception("Cannot unmarshal type SubdNormalSmoothingMode");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (SubdNormalSmoothingMode)untypedValue;
+            switch (value)
+            {
+                case SubdNormalSmoothingMode.SmoothAllNormals:
+                    serializer.Serialize(writer, "smooth_all_normals");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type SubdNormalSmoothingMode");
+        }
+    }
+
+    /// <summary>
+    /// Maps the type of a geometry extra, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class TentacledTypeConverter : JsonConverter
+    {
+        public static readonly TentacledTypeConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(TentacledType) || t == typeof(TentacledType?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "studio_geometry_channels":
+                    return TentacledType.StudioGeometryChannels;
+            }
+
+            throw new Exception("Cannot unmarshal type TentacledType");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (TentacledType)untypedValue;
+            switch (value)
+            {
+                case TentacledType.StudioGeometryChannels:
+                    serializer.Serialize(writer, "studio_geometry_channels");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type TentacledType");
+        }
+    }
+
+    /// <summary>
+    /// Maps the type of a material, and enum_values of its Lighting Model channel, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class TypeElementConverter : JsonConverter
+    {
+        public static readonly TypeElementConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(TypeElement) || t == typeof(TypeElement?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "Plastic":
+                    return TypeElement.Plastic;
+                case "Metallic":
+                    return TypeElement.Metallic;
+                case "Skin":
+                    return TypeElement.Skin;
+                case "Glossy (Plastic)":
+                    return TypeElement.GlossyPlastic;
+                case "Matte":
+                    return TypeElement.Matte;
+                case "Glossy (Metallic)":
+                    return TypeElement.GlossyMetallic;
+            }
+
+            throw new Exception("Cannot unmarshal type TypeElement");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (TypeElement)untypedValue;
+            switch (value)
+            {
+                case TypeElement.Plastic:
+                    serializer.Serialize(writer, "Plastic");
+                    return;
+                case TypeElement.Metallic:
+                    serializer.Serialize(writer, "Metallic");
+                    return;
+                case TypeElement.Skin:
+                    serializer.Serialize(writer, "Skin");
+                    return;
+                case TypeElement.GlossyPlastic:
+                    serializer.Serialize(writer, "Glossy (Plastic)");
+                    return;
+                case TypeElement.Matte:
+                    serializer.Serialize(writer, "Matte");
+                    return;
+                case TypeElement.GlossyMetallic:
+                    serializer.Serialize(writer, "Glossy (Metallic)");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type TypeElement");
+        }
+    }
+
+    /// <summary>
+    /// Maps the version of an extra block, matched exactly as Daz Studio writes it.
+    /// </summary>
+    internal class VersionConverter : JsonConverter
+    {
+        public static readonly VersionConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(Version) || t == typeof(Version?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            switch (value)
+            {
+                case "1.0":
+                    return Version.The10;
+            }
+
+            throw new Exception("Cannot unmarshal type Version");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (Version)untypedValue;
+            switch (value)
+            {
+                case Version.The10:
+                    serializer.Serialize(writer, "1.0");
+                    return;
+            }
+
+            throw new Exception("Cannot marshal type Version");
+        }
+    }
+
+    internal class GeneralScaleCurrentValueConverter : JsonConverter
+    {
+        public static readonly GeneralScaleCurrentValueConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(GeneralScaleCurrentValue) || t == typeof(GeneralScaleCurrentValue?);
+        }
+
+        /// <summary>
+        /// A number fills Double and an array of numbers DoubleArray; anything else fails.
+        /// </summary>
+        public override object ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            switch (reader.TokenType)
+            {
+                case JsonToken.Float or JsonToken.Integer:
+                    var doubleValue = serializer.Deserialize<double>(reader);
+                    return new GeneralScaleCurrentValue { Double = doubleValue };
+                case JsonToken.StartArray:
+                    var arrayValue = serializer.Deserialize<double[]>(reader);
+                    return new GeneralScaleCurrentValue { DoubleArray = arrayValue };
+            }
+
+            throw new Exception("Cannot unmarshal type GeneralScaleCurrentValue");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            var value = (GeneralScaleCurrentValue)untypedValue;
+            if (value.Double != null)
+            {
+                serializer.Serialize(writer, value.Double.Value);
+                return;
+            }
+            if (value.DoubleArray != null)
+            {
+                serializer.Serialize(writer, value.DoubleArray);
+                return;
+            }
+            throw new Exception("Cannot marshal type GeneralScaleCurrentValue");
+        }
+    }
+
+    internal class FluffyValueConverter : JsonConverter
+    {
+        public static readonly FluffyValueConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(FluffyValue) || t == typeof(FluffyValue?);
+        }
+
+        /// <summary>
+        /// An integer token fills Integer and a fractional one Double, so each is written back in
+        /// the form it was read.
+        /// </summary>
+        public override object ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            switch (reader.TokenType)
+            {
+                case JsonToken.Integer:
+                    var integerValue = serializer.Deserialize<long>(reader);
+                    return new FluffyValue { Integer = integerValue };
+                case JsonToken.Float:
+                    var doubleValue = serializer.Deserialize<double>(reader);
+                    return new FluffyValue { Double = doubleValue };
+            }
+
+            throw new Exception("Cannot unmarshal type FluffyValue");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            var value = (FluffyValue)untypedValue;
+            if (value.Integer != null)
+            {
+                serializer.Serialize(writer, value.Integer.Value);
+                return;
+            }
+            if (value.Double != null)
+            {
+                serializer.Serialize(writer, value.Double.Value);
+                return;
+            }
+            throw new Exception("Cannot marshal type FluffyValue");
+        }
+    }
+
+    internal class PurpleCurrentValueConverter : JsonConverter
+    {
+        public static readonly PurpleCurrentValueConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(PurpleCurrentValue) || t == typeof(PurpleCurrentValue?);
+        }
+
+        public override object ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            switch (reader.TokenType)
+            {
+                case JsonToken.Integer:
+                    var integerValue = serializer.Deserialize<long>(reader);
+                    return new PurpleCurrentValue { Integer = integerValue };
+                case JsonToken.Boolean:
+                    var boolValue = serializer.Deserialize<bool>(reader);
+                    return new PurpleCurrentValue { Bool = boolValue };
+            }
+
+            throw new Exception("Cannot unmarshal type PurpleCurrentValue");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            var value = (PurpleCurrentValue)untypedValue;
+            if (value.Integer != null)
+            {
+                serializer.Serialize(writer, value.Integer.Value);
+                return;
+            }
+            if (value.Bool != null)
+            {
+                serializer.Serialize(writer, value.Bool.Value);
+                return;
+            }
+            throw new Exception("Cannot marshal type PurpleCurrentValue");
+        }
+    }
+
+    internal class TentacledCurrentValueConverter : JsonConverter
+    {
+        public static readonly TentacledCurrentValueConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(TentacledCurrentValue) || t == typeof(TentacledCurrentValue?);
+        }
+
+        /// <summary>
+        /// An array is read only as whole numbers; a fraction in it fails inside this call.
+        /// </summary>
+        public override object ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            switch (reader.TokenType)
+            {
+                case JsonToken.Integer:
+                    var integerValue = serializer.Deserialize<long>(reader);
+                    return new TentacledCurrentValue { Integer = integerValue };
+                case JsonToken.Boolean:
+                    var boolValue = serializer.Deserialize<bool>(reader);
+                    return new TentacledCurrentValue { Bool = boolValue };
+                case JsonToken.StartArray:
+                    var arrayValue = serializer.Deserialize<long[]>(reader);
+                    return new TentacledCurrentValue { IntegerArray = arrayValue };
+            }
+
+            throw new Exception("Cannot unmarshal type TentacledCurrentValue");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            var value = (TentacledCurrentValue)untypedValue;
+            if (value.Integer != null)
+            {
+                serializer.Serialize(writer, value.Integer.Value);
+                return;
+            }
+            if (value.Bool != null)
+            {
+                serializer.Serialize(writer, value.Bool.Value);
+                return;
+            }
+            if (value.IntegerArray != null)
+            {
+                serializer.Serialize(writer, value.IntegerArray);
+                return;
+            }
+            throw new Exception("Cannot marshal type TentacledCurrentValue");
+        }
+    }
+
+    /// <summary>
+    /// Reads a whole number written as a JSON string, and writes it back as a string.
+    /// </summary>
+    internal class ParseStringConverter : JsonConverter
+    {
+        public static readonly ParseStringConverter Singleton = new();
+
+        public override bool CanConvert(Type t)
+        {
+            return t == typeof(long) || t == typeof(long?);
+        }
+
+        public override object? ReadJson(JsonReader reader, Type t, object? existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
+            var value = serializer.Deserialize<string>(reader);
+            if (long.TryParse(value, out long number))
+            {
+                return number;
+            }
+
+            throw new Exception("Cannot unmarshal type long");
+        }
+
+        public override void WriteJson(JsonWriter writer, object? untypedValue, JsonSerializer serializer)
+        {
+            if (untypedValue == null)
+            {
+                serializer.Serialize(writer, null);
+                return;
+            }
+
+            var value = (long)untypedValue;
+            serializer.Serialize(writer, value.ToString());
+        }
+    }
 }

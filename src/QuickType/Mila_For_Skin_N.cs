@@ -87,4 +87,25 @@ namespace QuickType
     {
         public static MilaMaterialN FromJson(string json) => JsonConvert.DeserializeObject<MilaMaterialN>(json, Converter.Settings);
     }
+
+    public partial class TentacledDiffuse
+    {
+        [JsonProperty("channel")]
+        public MischievousChannel Channel { get; set; }
+    }
+
+    public partial class FluffyTransparency
+    {
+        [JsonProperty("channel")]
+        public Channel16 Channel { get; set; }
+    }
+
+    public partial class Channel17
+    {
+        [JsonProperty("channel")]
+        public Channel15 Channel { get; set; }
+
+        [JsonProperty("group", NullValueHandling = NullValueHandling.Ignore)]
+        public NormalGroup? Group { get; set; }
+    }
 }

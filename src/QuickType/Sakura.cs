@@ -275,4 +275,13 @@ namespace QuickType
         /// </summary>
         public static Sakura FromJson(string json) => JsonConvert.DeserializeObject<Sakura>(json, Converter.Settings);
     }
+
+    public partial class CunningExtra
+    {
+        [JsonProperty("type")]
+        public PurpleType Type { get; set; }
+
+        [JsonProperty("channels", NullValueHandling = NullValueHandling.Ignore)]
+        public Channel14[] Channels { get; set; }
+    }
 }

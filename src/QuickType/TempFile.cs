@@ -650,4 +650,13 @@ namespace QuickType
             },
         };
     }
+
+    public class Channel22
+    {
+        [JsonProperty("channel")]
+        public Channel6 Channel { get; set; }
+
+        [JsonProperty("group", NullValueHandling = NullValueHandling.Ignore)]
+        public PurpleGroup? Group { get; set; }
+    }
 }

@@ -813,4 +813,68 @@ namespace QuickType
         [JsonProperty("colors")]
         public double[][] Colors { get; set; }
     }
+
+    /// <summary>
+    /// Scene of a character preset: the figure's nodes, the modifiers set on it and its materials.
+    /// </summary>
+    public partial class EmmaWatsonHermioneForG2FCharacterPresetScene
+    {
+        [JsonProperty("nodes")]
+        public PurpleNode[] Nodes { get; set; }
+
+        [JsonProperty("modifiers")]
+        public FluffyModifier[] Modifiers { get; set; }
+
+        [JsonProperty("materials")]
+        public PurpleMaterial[] Materials { get; set; }
+    }
+
+    /// <summary>
+    /// Root of a material preset; same layout as Alter3GoCinziaG2MatPreset.
+    /// </summary>
+    public partial class EmmaWatsonHermioneForG2FMatPreset
+    {
+        [JsonProperty("file_version")]
+        public FileVersion FileVersion { get; set; }
+
+        [JsonProperty("asset_info")]
+        public AssetInfo AssetInfo { get; set; }
+
+        [JsonProperty("image_library")]
+        public ImageLibrary[] ImageLibrary { get; set; }
+
+        [JsonProperty("material_library")]
+        public DelishAMaterialLibrary[] MaterialLibrary { get; set; }
+
+        [JsonProperty("scene")]
+        public DelishAScene Scene { get; set; }
+
+        public static EmmaWatsonHermioneForG2FMatPreset FromJson(string json) => JsonConvert.DeserializeObject<EmmaWatsonHermioneForG2FMatPreset>(json, QuickType.Converter.Settings);
+    }
+
+    /// <summary>
+    /// Root of a Genesis character file with its morphs; same layout as TestCharacter.
+    /// </summary>
+    public partial class Evelynn
+    {
+        [JsonProperty("file_version")]
+        public FileVersion FileVersion { get; set; }
+
+        [JsonProperty("asset_info")]
+        public AssetInfo AssetInfo { get; set; }
+
+        [JsonProperty("image_library")]
+        public ImageLibrary[] ImageLibrary { get; set; }
+
+        [JsonProperty("material_library")]
+        public BjElsatiaMaterialLibrary[] MaterialLibrary { get; set; }
+
+        [JsonProperty("scene")]
+        public EmmaWatsonHermioneForG2FCharacterPresetScene Scene { get; set; }
+
+        [JsonProperty("modifier_library", NullValueHandling = NullValueHandling.Ignore)]
+        public ModifierLibrary[] ModifierLibrary { get; set; }
+
+        public static Evelynn FromJson(string json) => JsonConvert.DeserializeObject<Evelynn>(json, QuickType.Converter.Settings);
+    }
 }
