@@ -30,8 +30,8 @@ namespace Daz_to_VAR_Converter_2
             get => _outputVarName;
             private set
             {
-                value = SanitizeString(value);
                 value = value.Replace(Settings.Default.CreatorNameSetting, "", StringComparison.OrdinalIgnoreCase);
+                value = SanitizeString(value);
                 _outputVarName = value;
                 NotifyPropertyChanged();
             }

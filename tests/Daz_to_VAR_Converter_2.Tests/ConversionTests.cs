@@ -230,7 +230,7 @@ namespace Daz_to_VAR_Converter_2.Tests
         [Fact]
         public void PackageNameLosesCreatorAndUnsafeCharacters()
         {
-            string path = Path.Combine(folder, "AnonymousMy #Char!.duf");
+            string path = Path.Combine(folder, "Anonymous My #Char!.duf");
             File.WriteAllText(path, """{"asset_info": {"type": "preset_material"}, "scene": {}}""");
 
             Assert.Equal("My Char", new FileAccess(path).PackageName);
