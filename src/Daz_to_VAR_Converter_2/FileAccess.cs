@@ -17,7 +17,7 @@ using System.Diagnostics;
 
 namespace Daz_to_VAR_Converter_2
 {
-    public class FileAccess : INotifyPropertyChanged
+    public class FileAccess : INotifyPropertyChanged, IDisposable
     {
         public event PropertyChangedEventHandler PropertyChanged;
         private void NotifyPropertyChanged([CallerMemberName] string propertyName = "")
@@ -74,7 +74,7 @@ namespace Daz_to_VAR_Converter_2
             set
             {
                 _finished = value;
-                Percentage = 100;
+                if (value) { Percentage = 100; }
                 NotifyPropertyChanged();
             }
         }
@@ -133,7 +133,7 @@ namespace Daz_to_VAR_Converter_2
 
             GetDazContentPaths();
 
-            string extension = Path.GetExtension(filePath);
+            string extension = Path.GetExtension(filePath).ToLowerInvariant();
 
             PackageName = Path.GetFileNameWithoutExtension(filePath);
             FilePath = filePath;
@@ -152,10 +152,13 @@ namespace Daz_to_VAR_Converter_2
                     Console.WriteLine(entry.FullName + " " + Path.GetPathRoot(entry.FullName));
                     zipPaths.Add(entry.FullName);
                     //This is for files only
-                    if (entry.FullName.EndsWith(".duf"))
+                    if (entry.FullName.EndsWith(".duf", StringComparison.OrdinalIgnoreCase))
                     {
                         MemoryStream ms = new MemoryStream();
-                        entry.Open().CopyTo(ms);
+                        using (Stream es = entry.Open())
+                        {
+                            es.CopyTo(ms);
+                        }
                         ms = SafeReader.ReadFile(ms);
 
                         DazObject dazFileObject = JsonAccess.ReadFromJSONStream<DazObject>(ms);
@@ -269,7 +272,10 @@ namespace Daz_to_VAR_Converter_2
                         ZipArchiveEntry entry = zip.GetEntry(path);
                         if (entry != null)
                         {
-                            entry.Open().CopyTo(ms);
+                            using (Stream es = entry.Open())
+                            {
+                                es.CopyTo(ms);
+                            }
                         }
                         ms.Position = 0;
                         return SafeReader.ReadFile(ms);
@@ -314,7 +320,7 @@ namespace Daz_to_VAR_Converter_2
                 {
                     if (key != null)
                     {
-                        int? numPaths = (int?)key.GetValue("NumContentDirs", "0");
+                        int? numPaths = (int?)key.GetValue("NumContentDirs", 0);
                         Log("Found " + numPaths + " Daz content paths");
                         for (int i = 0; i < numPaths; i++)
                         {
@@ -396,7 +402,7 @@ namespace Daz_to_VAR_Converter_2
             }
 
             sw.Stop();
-            Results.Insert(0, $"Created VAR in {sw.Elapsed.Seconds:D2}:{sw.Elapsed.Milliseconds:D3} Sec:Ms");
+            Results.Insert(0, $"Created VAR in {(int)sw.Elapsed.TotalSeconds:D2}:{sw.Elapsed.Milliseconds:D3} Sec:Ms");
 
             Finished = true;
         }

@@ -326,6 +326,14 @@ namespace Daz_to_VAR_Converter_2
                                 // views require it.
                                 FilesToProcess.Add(fa);
 
+                                // A file already in the list is left out, so its entry stops
+                                // listening and closes its zip.
+                                if (!FilesToProcess.Contains(fa))
+                                {
+                                    PropertyChanged -= fa.ViewModelEvents;
+                                    fa.Dispose();
+                                }
+
                                 ItemDropPercentage = itemPercentage;
 
                                 Logger.Instance.Write("***** PCT VAL " + itemPercentage + " total= " + total + " count= " + count);
@@ -435,6 +443,8 @@ namespace Daz_to_VAR_Converter_2
             // The grid passes SelectedIndex; -1, nothing selected, leaves the list as it is.
             if (o.GetType() == typeof(int) && (int)o >= 0)
             {
+                PropertyChanged -= FilesToProcess[(int)o].ViewModelEvents;
+                FilesToProcess[(int)o].Dispose();
                 FilesToProcess?.RemoveAt((int)o);
             }
         }

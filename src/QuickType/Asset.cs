@@ -257,12 +257,8 @@ namespace QuickType
         [JsonProperty("label")]
         public NameEnum Label { get; set; }
 
-        /// <summary>
-        /// Typed as long although CurrentValue is double, so a strength written with a fraction in
-        /// "value" (for example 0.5) fails deserialization; only whole numbers are accepted here.
-        /// </summary>
         [JsonProperty("value")]
-        public long Value { get; set; }
+        public double Value { get; set; }
 
         [JsonProperty("current_value")]
         public double CurrentValue { get; set; }
@@ -316,12 +312,8 @@ namespace QuickType
         [JsonProperty("label")]
         public NameEnum Label { get; set; }
 
-        /// <summary>
-        /// Same long-versus-double split as FluffyChannel: "value" must be whole, and
-        /// "current_value" may be fractional.
-        /// </summary>
         [JsonProperty("value")]
-        public long Value { get; set; }
+        public double Value { get; set; }
 
         [JsonProperty("current_value")]
         public double CurrentValue { get; set; }
@@ -379,8 +371,8 @@ namespace QuickType
         public NameEnum Label { get; set; }
 
         /// <summary>
-        /// Unlike the strength channels, both Value and CurrentValue are double here, so fractional
-        /// offsets, scales and min/max limits for bump and displacement read without loss.
+        /// Both Value and CurrentValue are double here, so fractional offsets, scales and min/max
+        /// limits for bump and displacement read without loss.
         /// </summary>
         [JsonProperty("value")]
         public double Value { get; set; }
@@ -518,12 +510,8 @@ namespace QuickType
         [JsonProperty("label")]
         public NameEnum Label { get; set; }
 
-        /// <summary>
-        /// Index of refraction is read as a whole number in "value" but as a double in
-        /// "current_value", so use CurrentValue for the effective value.
-        /// </summary>
         [JsonProperty("value")]
-        public long Value { get; set; }
+        public double Value { get; set; }
 
         [JsonProperty("current_value")]
         public double CurrentValue { get; set; }

@@ -728,11 +728,11 @@ namespace QuickType
         public NameEnum Label { get; set; }
 
         /// <summary>
-        /// Value, Min and Max are longs. A fractional value, Min or Max would not fit these types,
-        /// while StepSize is a double.
+        /// Min and Max are longs. A fractional Min or Max would not fit these types, while Value and
+        /// StepSize are doubles.
         /// </summary>
         [JsonProperty("value")]
-        public long Value { get; set; }
+        public double Value { get; set; }
 
         [JsonProperty("min")]
         public long Min { get; set; }

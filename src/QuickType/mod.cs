@@ -25,12 +25,8 @@ namespace QuickType
         [JsonProperty("label")]
         public NameEnum Label { get; set; }
 
-        /// <summary>
-        /// Stored as long, so a fractional value in the file would not fit this type and fails to
-        /// parse; Channel11 uses double for the same key.
-        /// </summary>
         [JsonProperty("value")]
-        public long Value { get; set; }
+        public double Value { get; set; }
 
         [JsonProperty("min")]
         public long Min { get; set; }
@@ -89,8 +85,8 @@ namespace QuickType
         public NameEnum Label { get; set; }
 
         /// <summary>
-        /// Double here, unlike Channel10, so values such as 0.5 parse; keep the two types distinct
-        /// rather than merging them.
+        /// Double here, so values such as 0.5 parse; keep the two types distinct rather than
+        /// merging them.
         /// </summary>
         [JsonProperty("value")]
         public double Value { get; set; }
@@ -128,11 +124,8 @@ namespace QuickType
         [JsonProperty("label")]
         public NameEnum Label { get; set; }
 
-        /// <summary>
-        /// Long like Channel10, so the file must give a whole number for this key.
-        /// </summary>
         [JsonProperty("value")]
-        public long Value { get; set; }
+        public double Value { get; set; }
 
         [JsonProperty("min")]
         public long Min { get; set; }

@@ -26,6 +26,16 @@ namespace Daz_to_VAR_Converter_2.Tests
             Assert.Equal(PurpleType.StudioMaterialUberIray, preset.Scene.Materials[0].Extra[0].Type);
             Assert.True(JToken.DeepEquals(JToken.Parse(Preset), JToken.Parse(preset.ToJson())), preset.ToJson());
             Assert.ThrowsAny<Exception>(() => EmmaWatsonHermioneForG2FMatPreset.FromJson(Preset.Replace("uber_iray", "unknown")));
+
+            // Strengths, bump and the index of refraction keep their fractions.
+            const string library = """
+                {"material_library": [{"id": "Face", "transparency": {"channel": {"value": 0.5}},
+                                       "bump": {"channel": {"value": 0.25}}, "ior": {"channel": {"value": 1.38}}}]}
+                """;
+            DelishAMaterialLibrary material = EmmaWatsonHermioneForG2FMatPreset.FromJson(library).MaterialLibrary[0];
+            Assert.Equal(new[] { 0.5, 0.25, 1.38 }, new double[] { material.Transparency.Channel.Value, material.Bump.Channel.Value, material.Ior.Channel.Value });
+            BjElsatiaMaterialLibrary asset = DufAssetInfo.FromJson(library).MaterialLibrary[0];
+            Assert.Equal(new[] { 0.5, 0.25, 1.38 }, new double[] { asset.Transparency.Channel.Value, asset.Bump.Channel.Value, asset.Ior.Channel.Value });
         }
     }
 }
