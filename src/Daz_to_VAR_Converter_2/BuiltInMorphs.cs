@@ -25,10 +25,10 @@ namespace Daz_to_VAR_Converter_2
                 // Value<string> yields null when the "id" property is absent. A null key passed to
                 // Dictionary.TryGetValue throws ArgumentNullException rather than returning false,
                 // so a vmiObject without an id does not reach the false result.
-                string id = ((JToken)morph.vmiObject).Value<string>("id");
+                string id = morph.vmiObject.Value<string>("id");
                 // A missing "displayName" gives null here. Null never equals a non-null table
                 // entry, so the result is then false.
-                string displayName = ((JToken)morph.vmiObject).Value<string>("displayName");
+                string displayName = morph.vmiObject.Value<string>("displayName");
                 // TryGetValue always assigns this out value, setting it to null on a miss. So it
                 // is definitely assigned before the comparison below.
                 string builtInName;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows;
 using Daz_to_VAR_Converter_2.AssetTypes;
 using DazFileParser;
-using Ookii.Dialogs.Wpf;
 
 namespace Daz_to_VAR_Converter_2
 {

@@ -102,15 +102,15 @@ namespace Daz_to_VAR_Converter_2
                     // Always succeeds since region came from the enum names.
                     if (Enum.TryParse(region, out BodyRegion bodyRegion))
                     {
-                        if (diffuseFilePath != null && !string.IsNullOrWhiteSpace(diffuseFilePath))
+                        if (!string.IsNullOrWhiteSpace(diffuseFilePath))
                         {
                             Assets.Add(new AssetTexture(diffuseFilePath) { TextureType = TextureType.Diffuse, BodyRegion = bodyRegion });
                         }
-                        if (normalFilePath != null && !string.IsNullOrWhiteSpace(normalFilePath))
+                        if (!string.IsNullOrWhiteSpace(normalFilePath))
                         {
                             Assets.Add(new AssetTexture(normalFilePath) { TextureType = TextureType.Normal, BodyRegion = bodyRegion });
                         }
-                        if (specularColFilePath != null && !string.IsNullOrWhiteSpace(specularColFilePath))
+                        if (!string.IsNullOrWhiteSpace(specularColFilePath))
                         {
                             Assets.Add(new AssetTexture(specularColFilePath) { TextureType = TextureType.Specular, BodyRegion = bodyRegion });
                         }

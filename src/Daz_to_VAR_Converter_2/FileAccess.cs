@@ -138,7 +138,6 @@ namespace Daz_to_VAR_Converter_2
             PackageName = Path.GetFileNameWithoutExtension(filePath);
             FilePath = filePath;
 
-            PackageName = Path.GetFileNameWithoutExtension(filePath);
             DufFile dufFile = null;
 
             if (extension == ".zip")
@@ -470,9 +469,7 @@ namespace Daz_to_VAR_Converter_2
 
             foreach (AssetSceneThumb asset in duf.Assets.Where(x => x.GetType() == typeof(AssetSceneThumb)))
             {
-                string path;
-
-                path = asset.GetVarFormatedPath(PackageName);
+                string path = asset.GetVarFormatedPath(PackageName);
 
                 MemoryStream result = asset.GetImage(this);
 
@@ -530,10 +527,10 @@ namespace Daz_to_VAR_Converter_2
         {
             int currentPercentage = (int)Math.Round((double)(varZip.Entries.Count * 100) / TotalFileCount);
 
-            Application.Current.Dispatcher.Invoke(new Action(() =>
+            Application.Current.Dispatcher.Invoke(() =>
             {
                 Percentage = currentPercentage;
-            }));
+            });
 
             if (m != null)
             {
@@ -551,7 +548,7 @@ namespace Daz_to_VAR_Converter_2
         {
             try
             {
-                string savePath = $"{Settings.Default.PathToVAMSetting}/{Settings.Default.CreatorNameSetting}.{PackageName}.{1}.{"var"}";
+                string savePath = $"{Settings.Default.PathToVAMSetting}/{Settings.Default.CreatorNameSetting}.{PackageName}.1.var";
                 if (CanSave(savePath))
                 {
                     using (FileStream fs = new FileStream(savePath, FileMode.Create))

@@ -32,7 +32,7 @@ namespace Daz_to_VAR_Converter_2
         {
             // Hash is derived from FilePath alone so it agrees with Equals; entries with the same
             // path land in the same bucket.
-            return obj.FilePath.GetHashCode().GetHashCode();
+            return obj.FilePath.GetHashCode();
         }
     }
 }

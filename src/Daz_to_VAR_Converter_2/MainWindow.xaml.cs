@@ -25,7 +25,7 @@ namespace Daz_to_VAR_Converter_2
             DataContext = VM;
 
             // Settings are saved only on a normal close.
-            Closed += new System.EventHandler(VM.AppClosing);
+            Closed += VM.AppClosing;
         }
 
         private void dataGrid_Drop(object sender, DragEventArgs e)

@@ -21,12 +21,9 @@ namespace Daz_to_VAR_Converter_2
             MemoryStream convert = new MemoryStream();
             if (IsGzip(input))
             {
-                using (MemoryStream outStream = new MemoryStream())
+                using (GZipStream zipStream = new GZipStream(input, CompressionMode.Decompress))
                 {
-                    using (GZipStream zipStream = new GZipStream(input, CompressionMode.Decompress))
-                    {
-                        zipStream.CopyTo(convert);
-                    }
+                    zipStream.CopyTo(convert);
                 }
             }
             else

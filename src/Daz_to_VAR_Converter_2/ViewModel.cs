@@ -7,7 +7,6 @@ using System.Windows.Input;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using Ookii.Dialogs.Wpf;
-using Task = System.Threading.Tasks.Task;
 using System.Threading.Tasks;
 
 namespace Daz_to_VAR_Converter_2
@@ -166,7 +165,6 @@ namespace Daz_to_VAR_Converter_2
             }
         }
 
-        // Constructor
         public ViewModel()
         {
             // Each command forwards its parameter; the overwrite commands also receive the popup
@@ -180,8 +178,7 @@ namespace Daz_to_VAR_Converter_2
             NOALLCommand = new RelayCommand(o => SetOverwrite(o, GlobalOverwriteChoice.NoAll));
 
             Results = new ObservableCollection<string>();
-            FileAccessEqualiyComparer comparer = new FileAccessEqualiyComparer();
-            FilesToProcess = new ObservableUniqueCollection<FileAccess>(comparer);
+            FilesToProcess = new ObservableUniqueCollection<FileAccess>(new FileAccessEqualiyComparer());
         }
 
         private void SetOverwrite(object o, GlobalOverwriteChoice choice)
@@ -190,9 +187,9 @@ namespace Daz_to_VAR_Converter_2
 
             // Closes the popup only when the command came from a DuplicatePopUp; a null or other
             // parameter just sets the choice.
-            if (o != null && o.GetType() == typeof(DuplicatePopUp))
+            if (o is DuplicatePopUp popup)
             {
-                ((DuplicatePopUp)o).Close();
+                popup.Close();
             }
         }
 
@@ -291,7 +288,7 @@ namespace Daz_to_VAR_Converter_2
                     {
                         if (Directory.Exists(dir))
                         {
-                            dirs.AddRange(FilterFiles(dir, "duf", "zip").ToList() ?? new List<string>());
+                            dirs.AddRange(FilterFiles(dir, "duf", "zip"));
                         }
                     }
                     files.AddRange(dirs);
@@ -441,11 +438,11 @@ namespace Daz_to_VAR_Converter_2
         private void RemoveFromGrid(object o)
         {
             // The grid passes SelectedIndex; -1, nothing selected, leaves the list as it is.
-            if (o.GetType() == typeof(int) && (int)o >= 0)
+            if (o is int index && index >= 0)
             {
-                PropertyChanged -= FilesToProcess[(int)o].ViewModelEvents;
-                FilesToProcess[(int)o].Dispose();
-                FilesToProcess?.RemoveAt((int)o);
+                PropertyChanged -= FilesToProcess[index].ViewModelEvents;
+                FilesToProcess[index].Dispose();
+                FilesToProcess.RemoveAt(index);
             }
         }
 
