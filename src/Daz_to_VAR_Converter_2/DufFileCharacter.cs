@@ -24,7 +24,7 @@ namespace Daz_to_VAR_Converter_2
         public override bool IsG2 => _isG2;
         public bool IsMale { get; private set; }
 
-        public DufFileCharacter(DazObject dufParser) : base(dufParser) { }
+        public DufFileCharacter(DazObject sourceFile) : base(sourceFile) { }
 
         public override void ProcessDuf()
         {

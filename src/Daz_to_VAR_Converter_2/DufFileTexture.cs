@@ -11,7 +11,7 @@ namespace Daz_to_VAR_Converter_2
     /// </summary>
     public class DufFileTexture : DufFile
     {
-        public DufFileTexture(DazObject dufParser) : base(dufParser) { }
+        public DufFileTexture(DazObject sourceFile) : base(sourceFile) { }
 
         public override void ProcessDuf()
         {
@@ -54,10 +54,10 @@ namespace Daz_to_VAR_Converter_2
         private void CreateMaterialAsset(ChannelAnimation channel, TextureType assetType, string region)
         {
             if (channel == null) { return; }
-            string diffuseFilePath = channel.Keys[0].Value.ToString();
-            if (Enum.TryParse(region, out BodyRegion bodyRegion) && !string.IsNullOrEmpty(diffuseFilePath))
+            string texturePath = channel.Keys[0].Value.ToString();
+            if (Enum.TryParse(region, out BodyRegion bodyRegion) && !string.IsNullOrEmpty(texturePath))
             {
-                Assets.Add(new AssetTexture(diffuseFilePath) { TextureType = assetType, BodyRegion = bodyRegion });
+                Assets.Add(new AssetTexture(texturePath) { TextureType = assetType, BodyRegion = bodyRegion });
             }
         }
     }

@@ -61,7 +61,7 @@ namespace Daz_to_VAR_Converter_2
         private ZipArchive varZip;
 
         private bool _finished;
-        private int _errors;
+        private int _errorLevel;
         private int _pct;
         private int TotalFileCount;
 
@@ -81,16 +81,16 @@ namespace Daz_to_VAR_Converter_2
 
         public int ErrorLevel
         {
-            get => _errors;
+            get => _errorLevel;
             set
             {
-                if (value > _errors)
+                if (value > _errorLevel)
                 {
-                    _errors = value;
+                    _errorLevel = value;
                 }
                 else if (value < 0)
                 {
-                    _errors = 0;
+                    _errorLevel = 0;
                 }
                 NotifyPropertyChanged();
             }
@@ -442,15 +442,15 @@ namespace Daz_to_VAR_Converter_2
 
                 string path = asset.GetVarFormatedPath();
 
-                var file1 = asset.GetVMI();
-                MemoryStream? file2 = asset.GetVMB();
+                var vmi = asset.GetVMI();
+                MemoryStream? vmb = asset.GetVMB();
 
-                if (file1 != null && file2 != null)
+                if (vmi != null && vmb != null)
                 {
-                    AddVarEntry(file1, path);
+                    AddVarEntry(vmi, path);
 
                     path = Path.ChangeExtension(path, "vmb");
-                    AddVarEntry(file2, path);
+                    AddVarEntry(vmb, path);
                 }
             }
             //Second scenes

@@ -178,7 +178,7 @@ namespace Daz_to_VAR_Converter_2
             NOALLCommand = new RelayCommand(o => SetOverwrite(o, GlobalOverwriteChoice.NoAll));
 
             Results = new ObservableCollection<string>();
-            FilesToProcess = new ObservableUniqueCollection<FileAccess>(new FileAccessEqualiyComparer());
+            FilesToProcess = new ObservableUniqueCollection<FileAccess>(new FileAccessEqualityComparer());
         }
 
         private void SetOverwrite(object o, GlobalOverwriteChoice choice)

@@ -7,7 +7,7 @@ namespace Daz_to_VAR_Converter_2
     /// Two entries count as the same file when their FilePath strings match exactly, so the same
     /// path added twice is kept once.
     /// </summary>
-    class FileAccessEqualiyComparer : IEqualityComparer<FileAccess>
+    class FileAccessEqualityComparer : IEqualityComparer<FileAccess>
     {
         public bool Equals(FileAccess x, FileAccess y)
         {
